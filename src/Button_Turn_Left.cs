@@ -1,0 +1,58 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Button_Turn_Left : MonoBehaviour
+{
+	public float native_width = 1920;
+	public float native_height = 1080;
+	public float xPositionPortrait = 1.0f;
+	public float yPositionPortrait = 1.0f;
+	public float xSizePortrait = 1.0f;
+	public float ySizePortrait = 1.0f;
+	public float xPositionLandScape = 1.0f;
+	public float yPositionLandScape = 1.0f;
+	public float xSizeLandScape = 1.0f;
+	public float ySizeLandScape = 1.0f;
+	public GUISkin guiSkin;
+	public GUIStyle style_1;
+	public int depth = 1;
+	
+	public virtual void  OnGUI()
+	{
+		GUI.depth = depth;
+		GUI.skin = guiSkin;		
+		float ratio_x = Screen.width / native_width;
+		float ratio_y = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3 (ratio_x, ratio_y, 1));
+		// Width 800 counts as landscape even when the orientation is portrait.
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft  || Screen.orientation == ScreenOrientation.LandscapeRight)//Landscape
+		{
+			if(GUI.RepeatButton( new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1))
+			{
+				Player.turnLeft = true;
+				Player.turnRight = false;
+			}
+		}
+		else
+		{
+			if(GUI.RepeatButton(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),"",style_1))
+			{
+				Player.turnLeft = true;
+				Player.turnRight = false;	
+			}
+		}
+	}
+	
+	public virtual void Update()
+	{
+		// Clears both turn flags once no touch or mouse is down, so releasing either turn button
+		// stops steering.
+		if (!Input.GetMouseButton(0))
+		{
+			Player.turnLeft = false;
+			Player.turnRight = false;	
+		}
+	}
+	
+	public virtual void  Main(){}
+}

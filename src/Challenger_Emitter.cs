@@ -1,0 +1,58 @@
+using UnityEngine;
+
+//Create and instantiate a random object on the perdefine position.
+
+//persist the class in the editor
+[System.Serializable]
+
+public class Challenger_Emitter : MonoBehaviour {
+		public GameObject[] @object;
+
+		public int objectQTY = 3;
+		
+		//defining start
+	
+		public void Start()
+		{
+			   	Emitter();
+		}
+		
+			//defining update
+			//if game mode is not the 4th then destroy the parent object
+		public void Update()
+				{
+					if(Controller.gameMode != 4)
+					{
+						// Destroying the parent also removes this emitter and anything else under
+						// the same parent.
+						Destroy(transform.parent.gameObject);
+					} 
+
+				}
+				
+			//define a emitter
+		public void Emitter ()
+		{// if the gamemode is the 4th then can instantiate and object
+			
+				if(Controller.gameMode == 4) 
+				{ 
+				
+				
+				//cria uma snstância de um tipo de prefab que nos escolhemos de forma randomica
+				var clone = Instantiate(@object[Random.Range(0,objectQTY)]) as GameObject;
+				
+				var xPos = transform.position.x;
+				
+				var clonePosition = clone.transform.position;
+				clonePosition.x = xPos;
+				clone.transform.position = clonePosition;
+				
+				var zPos = transform.position.z;		
+				
+				clonePosition = clone.transform.position;
+				clonePosition.z = zPos;
+				clone.transform.position = clonePosition;
+				}
+				
+		}
+}

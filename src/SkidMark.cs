@@ -1,0 +1,25 @@
+using UnityEngine;
+
+//move
+//make this script writable in the inspector
+[System.Serializable]
+public class SkidMark : MonoBehaviour {
+			
+	public void Start()
+	{
+				
+	}
+	
+	public void Update() 
+	{
+		// The mark moves back at 10 units per second, in the opposite direction to the
+		// forward-moving objects.
+		var tempSpeed = transform.position.z - 10 * Time.deltaTime;
+		
+		var position = transform.position;
+		position.z = tempSpeed;
+		transform.position = position;
+		
+	}
+
+}
