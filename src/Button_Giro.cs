@@ -59,7 +59,7 @@ public class Button_Giro : MonoBehaviour {
 		GUI.matrix = Matrix4x4.TRS( new Vector3(0, 0, 0), Quaternion.identity, new Vector3(ratio_x, ratio_y, 1));
 		// A screen width of exactly 800 pixels is treated as landscape whatever the reported
 		// orientation.
-		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)//Landscape
+		if (Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight)//Landscape
 		{
 			// RepeatButton is true on every frame it is held, so this starts a coroutine each
 			// frame; the flag in Button keeps only one pulse running.

@@ -36,7 +36,7 @@ public class GPGS_Button_LogIn : MonoBehaviour {
 		
 		
 		//LANDSCAPE
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight){		
+		if(Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight){		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1)){		
 				// Forwards to a Button() receiver on this object only while not logged in; with no
 				// receiver the click does nothing.

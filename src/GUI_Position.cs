@@ -16,7 +16,7 @@ public class GUI_Position : MonoBehaviour
 	{
 		// Any orientation other than landscape left or right, including face up or unknown, takes
 		// the portrait values.
-		if (Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
+		if (Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
 		{
 			float tempx;
 			Vector3 tempPosition;

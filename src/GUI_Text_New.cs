@@ -14,7 +14,7 @@ public class GUI_Text_New : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		if (Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
+		if (Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
 		{
 			float tempx;
 			Vector2 tempOffset;

@@ -38,7 +38,7 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 		
 		// When button is false, nothing is drawn and no press is possible.
 		if (button == true)
-		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+		if (Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight)
 		{
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1))
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver );

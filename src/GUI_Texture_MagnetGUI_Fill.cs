@@ -85,9 +85,9 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
         Quaternion.identity, new Vector3(scaleX, scaleY, 1));
     // A screen 800 pixels wide uses the landscape layout whatever the orientation.
     if (Screen.width == 800 ||
-        Screen.orientation == ScreenOrientation.LandscapeLeft ||
-        Screen.orientation == ScreenOrientation.LandscapeLeft ||
-        Screen.orientation == ScreenOrientation.LandscapeRight)
+        Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft ||
+        Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft ||
+        Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight)
     {
       if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape,
         xSizeLandScape, ySizeLandScape), string.Empty, style_1)) 

@@ -44,7 +44,7 @@ public class GameMode_Button_BuyNow : MonoBehaviour {
 		if(buttonActive == false){ 
 			// Unlike the other buttons, an 800-wide screen and AutoRotation pick the portrait
 			// layout here.
-			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Portrait || Screen.orientation == ScreenOrientation.PortraitUpsideDown || Screen.orientation == ScreenOrientation.AutoRotation){		
+			if(Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.Portrait || Screen.orientation == UnityEngine.ScreenOrientation.PortraitUpsideDown || Screen.orientation == UnityEngine.ScreenOrientation.AutoRotation){		
 				if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1)){		
 					Button();	
 				}	

@@ -43,7 +43,7 @@ public class GameMode_Info_Price : MonoBehaviour {
 		if (gameMode == 4) text = Controller.gameMode04Price.ToString("F0");
 
 		//LANDSCAPE
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight){		
+		if(Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight){		
 			GUI.Box(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1);			
 		//PORTRAIT
 		} else {

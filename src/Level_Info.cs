@@ -42,7 +42,7 @@ public class Level_Info : MonoBehaviour {
 		
 		
 		//LANDSCAPE
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight){		
+		if(Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight){		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1)){		
 				// Clicking forwards to a Button() receiver on this object, if one exists.
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);	

@@ -45,7 +45,7 @@ public class Location_Button_BuyNow1 : MonoBehaviour {
 		//PORTRAIT
 		if(buttonActive == false){ 
 			// An 800-wide screen and AutoRotation choose the portrait layout.
-			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Portrait || Screen.orientation == ScreenOrientation.PortraitUpsideDown || Screen.orientation == ScreenOrientation.AutoRotation){		
+			if(Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.Portrait || Screen.orientation == UnityEngine.ScreenOrientation.PortraitUpsideDown || Screen.orientation == UnityEngine.ScreenOrientation.AutoRotation){		
 				if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1)){		
 					Button();	
 				}	

@@ -35,7 +35,7 @@ public class Location_Button_Next_GUI : MonoBehaviour
 		{
 			// A screen exactly 800 wide always takes the landscape rect, whatever the reported
 			// orientation.
-			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
+			if (Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight)
 			{
 				if (GUI.Button(new Rect(this.xPositionLandScape, this.yPositionLandScape, this.xSizeLandScape, this.ySizeLandScape), string.Empty, this.style_1))
 				{

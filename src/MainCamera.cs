@@ -31,7 +31,7 @@ public class MainCamera: MonoBehaviour
 	public void Update()
 	{
 //	 if the screenwidth is 800px or the screen orientation is landscape left or landscape right
-			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) 	
+			if (Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight) 	
 			{
 				//Moves the camera to the position that was defined
 				var position = transform.position;
