@@ -58,6 +58,15 @@ public class Player : MonoBehaviour
         superMoto;
     audio.Play();
     gameEnd = false;
+    // A run starts fresh; play waits for Ready / Go.
+    Controller.mouse = mouse;
+    Controller.crashed = false;
+    Controller.timesUp = false;
+    Controller.magnet = false;
+    Controller.canPlay = false;
+    Controller.score = 0;
+    Controller.distance = 0;
+    Controller.highSpeed = 0;
     player_Moto = GameObject.Find("Player_Moto");
   }
 

@@ -16,9 +16,8 @@ public class ScoreTable_Button_Ranking : MonoBehaviour
 	
 	public virtual void Button()
 	{
-		// Controller.total is cast to long because the leaderboard API takes long scores; a
-		// fractional part is dropped.
-		GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID", (long) Controller.total);
+		// Submits the run's score; the leaderboard API takes long scores.
+		GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID", (long) Controller.score);
 		GoogleGPGS.Instance().ShowLeaderboard("YOUR_LEADERBOARD_ID");
 	}
 	

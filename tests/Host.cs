@@ -23,4 +23,56 @@ public abstract class Host
 	}
 
 	protected static T Make<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
+
+	protected static GameObject Prefab(string name) => Engine.Prefab(new GameObject(name));
+
+	// A script on an object under a parent, as the scene holds the mode-bound emitters.
+	protected static T Under<T>(string name) where T : Component, new()
+	{
+		var child = Make<T>(name);
+		child.transform.parent = new GameObject(name + "_Holder").transform;
+		return child;
+	}
+
+	// The level's player: tagged, with its collider, sound, Player and the emitter of the chosen bike.
+	protected static Player Rider()
+	{
+		var go = new GameObject("Player") { tag = "Player" };
+		go.AddComponent<Collider>().size = new Vector3(0.6f, 2, 1.5f);
+		go.AddComponent<AudioSource>();
+		var player = go.AddComponent<Player>();
+		player.message_Score_S = player.message_Score_G = player.message_Time_Add = Prefab("Message");
+		player.starEffect = player.overTake = player.magnetGUI = Prefab("Effect");
+		var bike = Prefab("Bike");
+		bike.AddComponent<AudioSource>();
+		bike.AddComponent<Animation>();
+		var moto = bike.AddComponent<Player_Moto>();
+		moto.playerFall = new AnimationClip { name = "Fall" };
+		moto.crashEffect = Prefab("CrashEffect");
+		moto.scoreTable = Prefab("ScoreTable");
+		var emitter = Make<Player_Emitter>("Player_Emitter");
+		emitter.transform.parent = go.transform;
+		emitter.player = Enumerable.Repeat(bike, 8).ToArray();
+		return player;
+	}
+
+	// Message_Ready, which gives way to Message_Go after 4 s.
+	protected static void Ready()
+	{
+		var go = Prefab("Message_Go");
+		go.AddComponent<Message_Go>();
+		Make<Message_Ready>("Message_Ready").message_Go = go;
+	}
+
+	// A vehicle with its crash detector, driving on from z.
+	protected static GameObject Car(float x, float z)
+	{
+		var car = Make<Vehicles>("Car").gameObject;
+		car.transform.position = new Vector3(x, 0, z);
+		var body = Make<Vehicles_CrashDetector>("Body");
+		body.gameObject.AddComponent<Collider>().size = new Vector3(0.8f, 2, 2);
+		body.transform.parent = car.transform;
+		body.transform.localPosition = new Vector3(0, 0, 0);
+		return car;
+	}
 }
