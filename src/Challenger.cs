@@ -30,10 +30,6 @@ public class Challenger : MonoBehaviour {
 
 		challengerEmitter = GameObject.Find("Challenger_Emitter");
 
-		// Each new challenger resets the speed to 30, which erases the 40 added by PlayerWin; the
-		// speed shown there only lasts until the next challenger starts.
-		Controller.challengerSpeed = 30;
-
 		yield return new WaitForSeconds(1);
 
 		// Until this is found one second in, player_moto is null, so a contact in that window

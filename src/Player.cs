@@ -67,6 +67,7 @@ public class Player : MonoBehaviour
     Controller.score = 0;
     Controller.distance = 0;
     Controller.highSpeed = 0;
+    Controller.challengerSpeed = 30;
     player_Moto = GameObject.Find("Player_Moto");
   }
 

@@ -52,4 +52,31 @@ public class RidingTests : Host
 		Engine.Seconds(8);
 		Assert.True(Controller.crashed);
 	}
+
+	[Fact]
+	public void OvertakenChallengerGivesAThousandAndTheNextRunsFortyFaster()
+	{
+		Controller.gameMode = 4;
+		Engine.Scene("Level_01", () => Rider().accelerateSpeed = 45);
+		Application.LoadLevel("Level_01");
+		Engine.Frame();
+		var rival = Prefab("Rival");
+		var challenger = rival.AddComponent<Challenger>();
+		challenger.yeah_1000 = Prefab("Yeah");
+		challenger.yeah_1000.AddComponent<Yeah_1000_Ok>();
+		var emitter = Under<Challenger_Emitter>("Challenger_Emitter");
+		emitter.@object = new[] { rival, rival, rival };
+		emitter.transform.parent.gameObject.AddComponent<BackGroundCity>().distanceFromPlayer = 5;
+		emitter.transform.parent.position = new Vector3(0, 0, 5);
+		Engine.Seconds(1);
+		Assert.Equal(1000, Controller.score);
+		var next = GameObject.Find("Challenger").transform;
+		var z = next.position.z;
+		Engine.Seconds(0.5f);
+		Assert.Equal(35, next.position.z - z, 1);
+
+		Application.LoadLevel("Level_01");
+		Engine.Frame(2);
+		Assert.Equal(30, Controller.challengerSpeed);
+	}
 }
