@@ -32,6 +32,5 @@ public class BootTests : Host
 		Engine.Seconds(0.1f);
 		Assert.Equal("MainMenu", Engine.scene);
 		Assert.True(music.gameObject);
-		Assert.Empty(Engine.errors);
 	}
 }

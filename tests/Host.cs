@@ -8,8 +8,11 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Plays the engine's part for a test: a clean engine and the scripts' statics as at load.
-public abstract class Host
+public abstract class Host : IDisposable
 {
+	// A script that threw fails the test; the engine would only log it.
+	public void Dispose() => Assert.Empty(Engine.errors);
+
 	static readonly List<(FieldInfo field, object value)> initial = typeof(Controller).Assembly.GetTypes()
 		.Where(t => !t.ContainsGenericParameters)
 		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -25,6 +28,42 @@ public abstract class Host
 	protected static T Make<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
 
 	protected static GameObject Prefab(string name) => Engine.Prefab(new GameObject(name));
+
+	// A menu button: the script, its click sound and a texture over the whole screen.
+	protected static T Button<T>(string name) where T : Component, new()
+	{
+		var button = Make<T>(name);
+		button.gameObject.AddComponent<AudioSource>();
+		button.gameObject.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 1920, 1080);
+		return button;
+	}
+
+	// What the GUI button scripts send.
+	protected static void Press(Component button) => button.SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+
+	protected static void Click(float x = 10, float y = 10)
+	{
+		Input.mousePosition = new Vector3(x, y, 0);
+		Input.mouseHeld = true;
+		Engine.Frame();
+		Input.mouseHeld = false;
+		Engine.Frame();
+	}
+
+	protected static void Tap(TouchPhase phase = TouchPhase.Ended)
+	{
+		Input.touches = new[] { new Touch { phase = phase, position = new Vector2(10, 10), deltaPosition = new Vector2(5, 0) } };
+		Engine.Frame();
+		Input.touches = new Touch[0];
+	}
+
+	protected static void Key(string name)
+	{
+		Input.keys.Add(name);
+		Engine.Frame();
+		Input.keys.Remove(name);
+		Engine.Frame();
+	}
 
 	// A script on an object under a parent, as the scene holds the mode-bound emitters.
 	protected static T Under<T>(string name) where T : Component, new()
