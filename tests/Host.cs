@@ -95,6 +95,15 @@ public abstract class Host : IDisposable
 		return player;
 	}
 
+	// A script on a trigger box at (x, 0, z).
+	protected static T Trigger<T>(string name, float x, float z, float width = 1, float length = 1) where T : Component, new()
+	{
+		var script = Make<T>(name);
+		script.gameObject.AddComponent<Collider>().size = new Vector3(width, 2, length);
+		script.transform.position = new Vector3(x, 0, z);
+		return script;
+	}
+
 	// Message_Ready, which gives way to Message_Go after 4 s.
 	protected static void Ready()
 	{

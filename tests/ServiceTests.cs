@@ -8,7 +8,7 @@ public class ServiceTests : Host
 	{
 		Rider();
 		Ready();
-		Make<Coins_Trigger>("Coin").gameObject.AddComponent<Collider>().transform.position = new Vector3(0, 0, 60);
+		Trigger<Coins_Trigger>("Coin", 0, 60);
 		Engine.Seconds(8);
 		Assert.Equal(10, Controller.score);
 		var ranking = Make<ScoreTable_Button_Ranking>("Ranking");
