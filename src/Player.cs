@@ -58,8 +58,8 @@ public class Player : MonoBehaviour
         superMoto;
     audio.Play();
     gameEnd = false;
-    // A run starts fresh; play waits for Ready / Go.
     Controller.mouse = mouse;
+    // A run starts fresh; play waits for Ready / Go.
     Controller.crashed = false;
     Controller.timesUp = false;
     Controller.magnet = false;

@@ -29,8 +29,6 @@ namespace UnityEngine
 			if (length <= maxDistanceDelta || length == 0) return target;
 			return current + delta * (maxDistanceDelta / length);
 		}
-
-		public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 	}
 
 	public struct Quaternion

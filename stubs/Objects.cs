@@ -112,11 +112,7 @@ namespace UnityEngine
 			}
 		}
 
-		public void Rotate(float x, float y, float z, Space relativeTo)
-		{
-			var turn = Quaternion.Euler(x, y, z);
-			rotation = relativeTo == Space.World ? turn * rotation : rotation * turn;
-		}
+		public void Rotate(float x, float y, float z, Space relativeTo) => rotation = Quaternion.Euler(x, y, z) * rotation;
 
 		public void Translate(float x, float y, float z) => position = position + rotation * new Vector3(x, y, z);
 
@@ -154,7 +150,7 @@ namespace UnityEngine
 	}
 
 	public enum SendMessageOptions { DontRequireReceiver }
-	public enum Space { World, Self }
+	public enum Space { World }
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class AddComponentMenu : Attribute
