@@ -213,13 +213,7 @@ namespace UnityEngine
 
 		static void Remove(Object obj)
 		{
-			if (obj is Component c && !(c is Transform))
-			{
-				c.destroyed = true;
-				c.gameObject.components.Remove(c);
-				return;
-			}
-			var go = obj as GameObject ?? ((Component)obj).gameObject;
+			var go = (GameObject)obj;
 			go.transform.parent = null;
 			Walk(go, o =>
 			{
