@@ -174,6 +174,31 @@ public class Controller : MonoBehaviour
 		achievement06 = PlayerPrefs.GetInt("achievement06");
 	}
 
+	/// <summary>
+	/// Writes back what the scripts change, so the next GetInt loads it.
+	/// </summary>
+	public void SetInt ()
+	{
+		PlayerPrefs.SetInt("TotalAmount", (int)totalAmount);
+		PlayerPrefs.SetInt("Player", Player);
+		PlayerPrefs.SetInt("level02", level02);
+		PlayerPrefs.SetInt("level03", level03);
+		PlayerPrefs.SetInt("level04", level04);
+		PlayerPrefs.SetInt("level05", level05);
+		PlayerPrefs.SetInt("level06", level06);
+		PlayerPrefs.SetInt("gameMode02", gameMode02);
+		PlayerPrefs.SetInt("gameMode03", gameMode03);
+		PlayerPrefs.SetInt("gameMode04", gameMode04);
+	}
+
+	/// <summary>
+	/// Saves when the app loses focus; this object is kept across scenes, so it saves from every one.
+	/// </summary>
+	public virtual void OnApplicationPause()
+	{
+		SetInt();
+	}
+
 	public void MusicOn()
 	{
 		GetComponent<AudioSource>().Play();

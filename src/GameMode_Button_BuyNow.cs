@@ -96,8 +96,6 @@ public class GameMode_Button_BuyNow : MonoBehaviour {
 		
 		if (gameMode == 2){		
 			if (Controller.totalAmount > Controller.gameMode02Price){
-				// Money is taken off before the mode is marked unlocked; neither change is saved
-				// to PlayerPrefs here.
 				Controller.totalAmount -= Controller.gameMode02Price;
 				Controller.gameMode02 = 1;
 				audio.PlayOneShot(buy);

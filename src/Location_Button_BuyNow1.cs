@@ -114,8 +114,6 @@ public class Location_Button_BuyNow1 : MonoBehaviour {
 		
 		if (level == 2){		
 			if (Controller.totalAmount > Controller.level02Price){
-				// Money is deducted and the unlock flag is set in memory only; nothing is written
-				// to PlayerPrefs here.
 				Controller.totalAmount -= Controller.level02Price;
 				Controller.level02 = 1;
 				audio.PlayOneShot(buy);

@@ -34,7 +34,8 @@ namespace UnityEngine
 			public int stepped;
 		}
 
-		public static void Reset(int seed = 0)
+		// A clean engine; keepSaved keeps PlayerPrefs, as a new start of the app does.
+		public static void Reset(int seed = 0, bool keepSaved = false)
 		{
 			objects.Clear(); destroys.Clear(); routines.Clear(); touching.Clear();
 			builders.Clear(); buildOrder.Clear(); errors.Clear();
@@ -47,7 +48,7 @@ namespace UnityEngine
 			Screen.sleepTimeout = 0;
 			GUI.depth = 0; GUI.skin = null;
 			AudioListener.volume = 1;
-			PlayerPrefs.values.Clear();
+			if (!keepSaved) PlayerPrefs.values.Clear();
 			Random.source = new System.Random(seed);
 			GoogleGPGS.instance = null;
 			AdmobAd.instance = null;

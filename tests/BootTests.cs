@@ -33,4 +33,31 @@ public class BootTests : Host
 		Assert.Equal("MainMenu", Engine.scene);
 		Assert.True(music.gameObject);
 	}
+
+	[Fact]
+	public void BoughtProgressIsSavedWhenTheAppPausesAndLoadedAtTheNextStart()
+	{
+		Make<AudioSource>("Controller").gameObject.AddComponent<Controller>();
+		Engine.Frame();
+		Controller.totalAmount = 100001;
+		var level = Button<Location_Button_BuyNow1>("Buy3");
+		level.level = 3;
+		Press(level);
+		var mode = Button<GameMode_Button_BuyNow>("Mode3");
+		mode.gameMode = 3;
+		Press(mode);
+		var right = Button<Selection_Button_Right>("Right");
+		right.Player_02 = Prefab("Bike2");
+		Press(right);
+		Engine.LoseFocus();
+		Assert.Empty(Engine.errors);
+
+		Restart(keepSaved: true);
+		Make<AudioSource>("Controller").gameObject.AddComponent<Controller>();
+		Engine.Frame();
+		Assert.Equal(100001 - 12000 - 40000, Controller.totalAmount);
+		Assert.Equal(2, Controller.Player);
+		Assert.Equal(1, Controller.level03);
+		Assert.Equal(1, Controller.gameMode03);
+	}
 }

@@ -19,10 +19,13 @@ public abstract class Host : IDisposable
 		.Where(f => !f.IsLiteral && !f.IsInitOnly)
 		.Select(f => (f, f.GetValue(null))).ToList();
 
-	protected Host()
+	protected Host() => Restart();
+
+	// A new start of the app: the scripts' statics as at load; the saved data stays if asked.
+	protected static void Restart(bool keepSaved = false)
 	{
 		foreach (var (field, value) in initial) field.SetValue(null, value);
-		Engine.Reset();
+		Engine.Reset(keepSaved: keepSaved);
 	}
 
 	protected static T Make<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
