@@ -45,6 +45,8 @@ public class Button_Brake_BKP : MonoBehaviour {
 		{
 			Player.braking = true;		
 			if(!audio.isPlaying)audio.PlayOneShot(skidAudio);
+			skidEmitterRight.SendMessage("SkidMark", SendMessageOptions.DontRequireReceiver);
+			skidEmitterLeft.SendMessage("SkidMark", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 	//define the buttonup function 

@@ -76,7 +76,8 @@ public abstract class Host : IDisposable
 		return child;
 	}
 
-	// The level's player: tagged, with its collider, sound, Player and the emitter of the chosen bike.
+	// The level's player: tagged, with its collider, sound, Player and the emitter of the chosen bike,
+	// which holds the two skid emitters.
 	protected static Player Rider()
 	{
 		var go = new GameObject("Player") { tag = "Player" };
@@ -92,6 +93,15 @@ public abstract class Host : IDisposable
 		moto.playerFall = new AnimationClip { name = "Fall" };
 		moto.crashEffect = Prefab("CrashEffect");
 		moto.scoreTable = Prefab("ScoreTable");
+		foreach (var side in new[] { "Right", "Left" })
+		{
+			var skid = Make<SkidEmitter>("Skid_Emitter_" + side);
+			skid.skidMark = Prefab("SkidMark_" + side);
+			skid.skidMark.AddComponent<SkidMark>();
+			skid.transform.parent = bike.transform;
+			skid.transform.localPosition = new Vector3(side == "Right" ? 0.3f : -0.3f, 0, -0.5f);
+			Engine.Prefab(skid.gameObject);
+		}
 		var emitter = Make<Player_Emitter>("Player_Emitter");
 		emitter.transform.parent = go.transform;
 		emitter.player = Enumerable.Repeat(bike, 8).ToArray();

@@ -159,6 +159,31 @@ public class RidingTests : Host
 	}
 
 	[Fact]
+	public void BrakingWithTheDownKeyLeavesAMarkAtEachSkidEmitterOncePerPress()
+	{
+		Rider();
+		Make<Button_Brake_BKP>("Skid").gameObject.AddComponent<AudioSource>();
+		Input.keys.Add("down");
+		Engine.Seconds(0.5f);
+		foreach (var side in new[] { "Right", "Left" })
+		{
+			var mark = GameObject.Find("SkidMark_" + side + "(Clone)").transform;
+			Assert.Equal("Skid_Emitter_" + side, mark.parent.name);
+			Assert.InRange(mark.position.z - mark.parent.position.z, -5, -4.7f);
+			mark.name = "Made";
+		}
+
+		Engine.Seconds(0.5f);
+		Assert.False(GameObject.Find("SkidMark_Right(Clone)"));
+		Input.keys.Remove("down");
+		Engine.Frame();
+		Input.keys.Add("down");
+		Engine.Frame();
+		Assert.True(GameObject.Find("SkidMark_Right(Clone)"));
+		Assert.True(GameObject.Find("SkidMark_Left(Clone)"));
+	}
+
+	[Fact]
 	public void CameraFollowsBehindPullsBackWhileAcceleratingAndMovesOnAfterACrash()
 	{
 		var rider = Rider();
