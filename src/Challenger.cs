@@ -30,10 +30,11 @@ public class Challenger : MonoBehaviour {
 
 		challengerEmitter = GameObject.Find("Challenger_Emitter");
 
+		player_moto = GameObject.Find("Player_Moto");
+
 		yield return new WaitForSeconds(1);
 
-		// Until this is found one second in, player_moto is null, so a contact in that window
-		// throws.
+		// Found again one second in, in case the bike was not there yet at the start.
 		player_moto = GameObject.Find("Player_Moto");
 	}
 

@@ -52,7 +52,7 @@ public class Coins_Emitter : MonoBehaviour
 
       yield return
         new WaitForSeconds(
-          UnityEngine.Random.Range(IntervalA, IntervalB));
+          UnityEngine.Random.Range((float)IntervalA, IntervalB));
     }
   }
 

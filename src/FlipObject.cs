@@ -16,8 +16,7 @@ public class FlipObject : MonoBehaviour
 		if (UnityEngine.Random.Range(1, 3) == 1)
 		{
 			Vector3 scale = this.transform.localScale;
-			// Sets x scale to -1 rather than negating it, so any other x scale is lost.
-			scale.x = -1;
+			scale.x = -scale.x;
 			this.transform.localScale = scale;
 		}
 	}

@@ -4,10 +4,10 @@ public class Magnet_Trigger : MonoBehaviour
 {
 	public void Start ()
 	{
-		// While a magnet is already active, a new pickup removes itself, so two magnets never
-		// overlap.
+		// While a magnet is already active, a new pickup removes itself, parent and all, so two
+		// magnets never overlap.
 		if (Controller.magnet == true)
-		Destroy(gameObject);
+		Destroy(transform.parent.gameObject);
 	}
 	
 	public void OnTriggerEnter(Collider other) 

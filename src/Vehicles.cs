@@ -32,8 +32,7 @@ public class Vehicles : MonoBehaviour
 		{
 			if (transform.position.x < -0.92f)
 			{
-				// This writes a raw quaternion component, not an angle in degrees.
-				rotation.y = 180;
+				rotation = Quaternion.Euler(0, 180, 0);
 				transform.rotation = rotation;
 			}
 		}

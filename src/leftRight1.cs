@@ -20,11 +20,11 @@ public class leftRight1 : MonoBehaviour
 		GUI.depth = depth;
 		GUI.skin = generalGUISkin;
 
-		// Unlike the selection buttons this caps at 4 and spawns on every click, even at the cap,
-		// so repeated clicks at 4 add more copies.
+		// Unlike the selection buttons this caps at 4; a click at the cap spawns nothing.
 		if ( GUI.Button( new Rect (Screen.width * PositionX, Screen.height * PositionY, Screen.width * SizeX, Screen.height * SizeY), "" ) ) 
 		{			
 					if (Controller.Player < 4)
+					{
 					Controller.Player +=1;
 					if (Controller.Player == 1)
 					Instantiate(Player_01);
@@ -34,6 +34,7 @@ public class leftRight1 : MonoBehaviour
 					Instantiate(Player_03);
 					if (Controller.Player == 4)
 					Instantiate(Player_04);
+					}
 		}
 	}
 }

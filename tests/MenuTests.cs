@@ -139,6 +139,17 @@ public class MenuTests : Host
 	[Fact]
 	public void ChoicesStayWithinBikesKnownColoursAndUnlockedLevels()
 	{
+		Controller.Player = 3;
+		var up = Make<leftRight1>("Up");
+		(up.PositionX, up.PositionY, up.SizeX, up.SizeY) = (0, 0, 1, 1);
+		up.Player_04 = Prefab("Player_04");
+		Click();
+		Assert.Equal(4, Controller.Player);
+		GameObject.Find("Player_04(Clone)").name = "Fourth";
+		Click();
+		Assert.Equal(4, Controller.Player);
+		Assert.False(GameObject.Find("Player_04(Clone)"));
+
 		Controller.Player = 8;
 		var right = Button<Selection_Button_Right>("Right");
 		Press(right);

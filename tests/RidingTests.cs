@@ -220,7 +220,12 @@ public class RidingTests : Host
 		var passed = Make<DestroyAfterSurpass>("Passed");
 		passed.transform.position = new Vector3(0, 0, 3);
 		Make<Objects_Speed>("Moving");
+		var flips = new FlipObject[8];
+		for (var i = 0; i < flips.Length; i++)
+			(flips[i] = Make<FlipObject>("Flip" + i)).transform.localScale = new Vector3(2, 1, 1);
 		Engine.Seconds(1.5f);
+		Assert.All(flips, flip => Assert.Equal(2, System.Math.Abs(flip.transform.localScale.x)));
+		Assert.Contains(flips, flip => flip.transform.localScale.x < 0);
 		Assert.Equal(80, GameObject.Find("Road(Clone)").transform.position.z);
 		Assert.Equal(90, GameObject.Find("Creator").transform.position.z);
 		Assert.Equal(rider.transform.position.z + 58, GameObject.Find("City").transform.position.z, 3);
@@ -351,7 +356,7 @@ public class RidingTests : Host
 		far.transform.position = new Vector3(3, 0, 30);
 		var behind = Make<Coins_Trigger>("Behind");
 		behind.transform.position = new Vector3(3, 0, -5);
-		var pickup = Make<Magnet_Trigger>("MagnetTrigger");
+		var pickup = Under<Magnet_Trigger>("MagnetTrigger").transform.parent.gameObject;
 		Engine.Seconds(0.2f);
 		Assert.True(near.transform.position.x < 3);
 		Assert.Equal(3, far.transform.position.x);
