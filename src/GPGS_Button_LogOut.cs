@@ -22,8 +22,6 @@ public class GPGS_Button_LogOut : MonoBehaviour {
 	
 	void OnGUI() {
 	
-		// Compared against gpgsLogged, so the click goes through only while logged in.
-		bool tmpLogged = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -37,15 +35,15 @@ public class GPGS_Button_LogOut : MonoBehaviour {
 		//LANDSCAPE
 		if(Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight){		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1)){		
-				// Forwards to the Button() receiver on this object; nothing happens if there is
-				// none.
-				if(Controller.gpgsLogged == tmpLogged) SendMessage("Button", SendMessageOptions.DontRequireReceiver);	
+				// Forwards to the Button() receiver on this object only while logged in; nothing
+				// happens if there is none.
+				if(Controller.gpgsLogged) SendMessage("Button", SendMessageOptions.DontRequireReceiver);	
 			}	
 			
 		//PORTRAIT
 		} else {
 			if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1)){
-				if(Controller.gpgsLogged == tmpLogged) SendMessage("Button", SendMessageOptions.DontRequireReceiver);		
+				if(Controller.gpgsLogged) SendMessage("Button", SendMessageOptions.DontRequireReceiver);		
 			}	
 		}
 	}

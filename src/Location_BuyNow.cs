@@ -22,14 +22,12 @@ public class Location_BuyNow : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.depth = this.depth;
 		GUI.skin = this.guiSkin;
 		float x = (float) Screen.width / this.native_width;
 		float y = (float) Screen.height / this.native_height;
-		Matrix4x4 matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
-		GUI.matrix = matrix;
-		if (this.button == flag)
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
+		if (this.button)
 		{
 			if (Screen.width == 800 || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.Landscape || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight)
 			{

@@ -29,8 +29,7 @@ public class Location_Info_Price : MonoBehaviour
 		GUI.skin = this.guiSkin;
 		float x = (float) Screen.width / this.native_width;
 		float y = (float) Screen.height / this.native_height;
-		Matrix4x4 matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
-		GUI.matrix = matrix;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		// "F0" formats with no decimals, so a price of 2500.6 would display as 2501.
 		if (this.level == 1)
 		{

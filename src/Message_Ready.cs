@@ -11,7 +11,7 @@ public class Message_Ready : MonoBehaviour {
 	/// </summary>
 	IEnumerator  Start () {
 		yield return new WaitForSeconds (4) ;
-		GameObject go = (GameObject)Instantiate (this.message_Go) ;
+		Instantiate (this.message_Go) ;
 		Destroy(gameObject);
 	}
 	

@@ -10,9 +10,8 @@ public class Pause : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		// canPlay guards against opening a second pause menu while one is already shown.
-		if (Input.GetKeyUp(KeyCode.Escape) && Controller.canPlay == flag)
+		if (Input.GetKeyUp(KeyCode.Escape) && Controller.canPlay)
 		{
 			UnityEngine.Object.Instantiate(this.pause);
 			AudioListener.volume = 0f;
@@ -21,7 +20,7 @@ public class Pause : MonoBehaviour
 			Time.timeScale = 0f;
 		}
 		// Enforced every frame so anything resetting timeScale is overridden while paused.
-		if (Controller.paused == flag)
+		if (Controller.paused)
 		{
 			Time.timeScale = 0f;
 		}
@@ -36,8 +35,7 @@ public class Pause : MonoBehaviour
 	/// </summary>
 	public virtual void OnApplicationPause()
 	{
-		bool flag = true;
-		if (Controller.canPlay == flag)
+		if (Controller.canPlay)
 		{
 			Time.timeScale = 0f;
 			AudioListener.volume = 0f;

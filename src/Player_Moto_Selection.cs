@@ -10,10 +10,9 @@ public class Player_Moto_Selection : MonoBehaviour
 
   public virtual void Start()
   {
-    Transform holder = null;
     // Throws if no object named Player_Moto_Holder exists in the scene.
-    holder = GameObject.Find("Player_Moto_Holder").transform;
-    transform.parent = holder.transform;
+    Transform holder = GameObject.Find("Player_Moto_Holder").transform;
+    transform.parent = holder;
     // Removes the previous selection before renaming this one, so the new copy is what later finds
     // by this name return.
     Destroy(GameObject.Find("Player_Moto_Selection"));
