@@ -27,21 +27,21 @@ public class Button_Giro : MonoBehaviour {
 	public virtual IEnumerator Start()
 	{
 		if (Controller.Player == 1)
-		 	((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = crossMoto;
+		 	audio.clip = crossMoto;
 		if (Controller.Player == 2)
-			((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = crossMoto;
+			audio.clip = crossMoto;
 		if (Controller.Player == 3)
-			((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = customMoto;
+			audio.clip = customMoto;
 		if (Controller.Player == 4)
-			((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = customMoto;
+			audio.clip = customMoto;
 		if (Controller.Player == 5)
-			((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = customMoto;
+			audio.clip = customMoto;
 		if (Controller.Player == 6)
-			((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = superMoto;	
+			audio.clip = superMoto;	
 		if (Controller.Player == 7)
-			((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = superMoto;	
+			audio.clip = superMoto;	
 		if (Controller.Player == 8)
-			((AudioSource)GetComponent((typeof(AudioSource)))).audio.clip = superMoto;
+			audio.clip = superMoto;
 		// The clip is assigned first, then played after 0.2 s, so the sound heard at start is the
 		// one picked above.
 		yield return new WaitForSeconds(0.2f);		

@@ -9,7 +9,7 @@ public class GPGS_Button : MonoBehaviour {
 	void Update () {
 	
 		// Only a single-finger touch that has just ended counts as a tap; multi-touch is ignored.
-		if (Input.touchCount == 1 && ((Touch) Input.touches[0]).phase == TouchPhase.Ended) {				
+		if (Input.touchCount == 1 && Input.touches[0].phase == TouchPhase.Ended) {				
 			Touch touch = Input.touches[0];							
 			// Each tap spawns a new gpgs instance, so repeated taps spawn duplicates.
 			if (guiTexture.HitTest(touch.position)) {

@@ -50,7 +50,7 @@ public class GUI_Button_Effect : MonoBehaviour
 
 		// Highlight shows only while the pointer is down over the texture and no question is on
 		// screen.
-		if (isButton == true && Input.GetMouseButton(0) && ((GUIElement)guiTexture).HitTest(Input.mousePosition) && !Controller.showingQuestion)
+		if (isButton == true && Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition) && !Controller.showingQuestion)
 		{
 			float tempScalex;
 			Vector3 tempScale1;

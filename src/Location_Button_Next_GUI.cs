@@ -26,8 +26,8 @@ public class Location_Button_Next_GUI : MonoBehaviour
 		GUI.skin = this.guiSkin;
 		// Per-axis scale factors, so on a 1280x720 screen both are 1280/1920 = 0.667 and every
 		// rect below shrinks by that much.
-		float x = (float) Screen.width / this.native_width;
-		float y = (float) Screen.height / this.native_height;
+		float x = Screen.width / this.native_width;
+		float y = Screen.height / this.native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		if (this.buttonActive)
 		{

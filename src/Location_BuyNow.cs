@@ -24,8 +24,8 @@ public class Location_BuyNow : MonoBehaviour
 	{
 		GUI.depth = this.depth;
 		GUI.skin = this.guiSkin;
-		float x = (float) Screen.width / this.native_width;
-		float y = (float) Screen.height / this.native_height;
+		float x = Screen.width / this.native_width;
+		float y = Screen.height / this.native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		if (this.button)
 		{

@@ -27,8 +27,8 @@ public class Location_Info_Price : MonoBehaviour
 		this.text = Controller.totalAmount.ToString("F0");
 		GUI.depth = this.depth;
 		GUI.skin = this.guiSkin;
-		float x = (float) Screen.width / this.native_width;
-		float y = (float) Screen.height / this.native_height;
+		float x = Screen.width / this.native_width;
+		float y = Screen.height / this.native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		// "F0" formats with no decimals, so a price of 2500.6 would display as 2501.
 		if (this.level == 1)

@@ -46,16 +46,13 @@ public class Player : MonoBehaviour
     // Player values 1-2, 3-5 and 6-8 pick the engine clip; any other value keeps the clip already
     // set.
     if (Controller.Player == 1 || Controller.Player == 2)
-      ((AudioSource)GetComponent(typeof(AudioSource))).audio.clip =
-        crossMoto;
+      audio.clip = crossMoto;
     if (Controller.Player == 3 || Controller.Player == 4 ||
         Controller.Player == 5)
-      ((AudioSource)GetComponent(typeof(AudioSource))).audio.clip =
-        customMoto;
+      audio.clip = customMoto;
     if (Controller.Player == 6 || Controller.Player == 7 ||
         Controller.Player == 8)
-      ((AudioSource)GetComponent(typeof(AudioSource))).audio.clip =
-        superMoto;
+      audio.clip = superMoto;
     audio.Play();
     gameEnd = false;
     Controller.mouse = mouse;
@@ -177,8 +174,7 @@ public class Player : MonoBehaviour
       forward.z += accelerateSpeed * Time.deltaTime;
       transform.position = forward;
 
-      ((AudioSource)GetComponent(typeof(AudioSource))).pitch = accelerateSpeed /
-                                                               20;
+      audio.pitch = accelerateSpeed / 20;
       if (accelerating && !braking)
       {
         // Below 40 speed rises by 8 per second, above it by only 2.
@@ -194,10 +190,8 @@ public class Player : MonoBehaviour
     if (braking || Controller.timesUp)
     {
       if (!(accelerateSpeed <= 2)) accelerateSpeed -= 60 * Time.deltaTime;
-      if (!(((AudioSource)GetComponent(typeof(AudioSource))).pitch < 1))
-        ((AudioSource)GetComponent(typeof(AudioSource))).pitch =
-          ((AudioSource)GetComponent(typeof(AudioSource))).pitch -
-          0.6f * Time.deltaTime;
+      if (!(audio.pitch < 1))
+        audio.pitch = audio.pitch - 0.6f * Time.deltaTime;
     }
 
     if (Controller.crashed) audio.Stop();

@@ -17,7 +17,7 @@ public class ScoreTable_Button_Ranking : MonoBehaviour
 	public virtual void Button()
 	{
 		// Submits the run's score; the leaderboard API takes long scores.
-		GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID", (long) Controller.score);
+		GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID", Controller.score);
 		GoogleGPGS.Instance().ShowLeaderboard("YOUR_LEADERBOARD_ID");
 	}
 	

@@ -66,7 +66,6 @@ namespace UnityEngine
 		public GUIText guiText => GetComponent<GUIText>();
 		public Animation animation => GetComponent<Animation>();
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public void SendMessage(string methodName, SendMessageOptions options) => gameObject.SendMessage(methodName, options);
 		internal virtual Component Copy() => (Component)MemberwiseClone();
 	}
