@@ -17,72 +17,48 @@ public class GUI_Button_Effect : MonoBehaviour
 	{
 		if (Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
 		{
-			float tempx;
-			Rect tempView;
 			// pixelInset is a struct copy, so it is changed and assigned back; x and y are written
 			// in two passes.
-			tempView = guiTexture.pixelInset;
-			tempx = xLandscape;
-			tempView.x = tempx;
-			guiTexture.pixelInset = tempView;
-			float tempy;
-			Rect tempView2;
-			tempView2 = guiTexture.pixelInset;
-			tempy = yLandscape;
-			tempView2.y = tempy;
-			guiTexture.pixelInset = tempView2;
+			Rect inset = guiTexture.pixelInset;
+			inset.x = xLandscape;
+			guiTexture.pixelInset = inset;
+			inset = guiTexture.pixelInset;
+			inset.y = yLandscape;
+			guiTexture.pixelInset = inset;
 		}
 		else
 		{
-			float tempx;
-			Rect tempView;
-			tempView = guiTexture.pixelInset;
-			tempx = xPortrait;
-			tempView.x = tempx;
-			guiTexture.pixelInset = tempView;
-			float tempy;
-			Rect tempView2;
-			tempView2 = guiTexture.pixelInset;
-			tempy = yPortrait;
-			tempView2.y = tempy;
-			guiTexture.pixelInset = tempView2;
+			Rect inset = guiTexture.pixelInset;
+			inset.x = xPortrait;
+			guiTexture.pixelInset = inset;
+			inset = guiTexture.pixelInset;
+			inset.y = yPortrait;
+			guiTexture.pixelInset = inset;
 		}
 
 		// Highlight shows only while the pointer is down over the texture and no question is on
 		// screen.
 		if (isButton == true && Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition) && !Controller.showingQuestion)
 		{
-			float tempScalex;
-			Vector3 tempScale1;
-			tempScale1 = transform.localScale;
+			Vector3 scale = transform.localScale;
 			// Fixed pressed size 0.06 by 0.04 in local scale units.
-			tempScalex = 0.06f;
-			tempScale1.x = tempScalex;
-			transform.localScale = tempScale1;
+			scale.x = 0.06f;
+			transform.localScale = scale;
 
-			float tempScaley;
-			Vector3 tempScale2;
-			tempScale2 = transform.localScale;
-			tempScaley = 0.04f;
-			tempScale2.y = tempScaley;
-			transform.localScale = tempScale2;
+			scale = transform.localScale;
+			scale.y = 0.04f;
+			transform.localScale = scale;
 		}
 		else
 		{
-			float tempScalex;
-			Vector3 tempScale1;
-			tempScale1 = transform.localScale;
+			Vector3 scale = transform.localScale;
 			// Zero x and y scale hide the highlight without disabling the object.
-			tempScalex = 0;
-			tempScale1.x = tempScalex;
-			transform.localScale = tempScale1;
+			scale.x = 0;
+			transform.localScale = scale;
 
-			float tempScaley;
-			Vector3 tempScale2;
-			tempScale2 = transform.localScale;
-			tempScaley = 0;
-			tempScale2.y = tempScaley;
-			transform.localScale = tempScale2;
+			scale = transform.localScale;
+			scale.y = 0;
+			transform.localScale = scale;
 		}
 	}
 	

@@ -18,37 +18,25 @@ public class GUI_Position : MonoBehaviour
 		// the portrait values.
 		if (Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
 		{
-			float tempx;
-			Vector3 tempPosition;
-			tempPosition = transform.position;
-			tempx = xLandscape;
-			tempPosition.x = tempx;
-			transform.position = tempPosition;
+			Vector3 position = transform.position;
+			position.x = xLandscape;
+			transform.position = position;
 
 
-			float tempy;
-			Vector3 tempPosition2;
-			tempPosition2 = transform.position;
-			tempy = yLandscape;
-			tempPosition2.y = tempy;
-			transform.position = tempPosition2;
+			position = transform.position;
+			position.y = yLandscape;
+			transform.position = position;
 		}
 		else
 		{
-			float tempx;
-			Vector3 tempPosition;
-			tempPosition = transform.position;
-			tempx = xPortrait;
-			tempPosition.x = tempx;
-			transform.position = tempPosition;
+			Vector3 position = transform.position;
+			position.x = xPortrait;
+			transform.position = position;
 
 
-			float tempy;
-			Vector3 tempPosition2;
-			tempPosition2 = transform.position;
-			tempy = yPortrait;
-			tempPosition2.y = tempy;
-			transform.position = tempPosition2;
+			position = transform.position;
+			position.y = yPortrait;
+			transform.position = position;
 		}
 	}
 	

@@ -16,39 +16,27 @@ public class GUI_Text_New : MonoBehaviour
 	{
 		if (Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
 		{
-			float tempx;
-			Vector2 tempOffset;
 			// pixelOffset is a Vector2 copy and must be assigned back for the change to take
 			// effect.
-			tempOffset = guiText.pixelOffset;
-			tempx = xLandscape;
-			tempOffset.x = tempx;
-			guiText.pixelOffset = tempOffset;
+			Vector2 offset = guiText.pixelOffset;
+			offset.x = xLandscape;
+			guiText.pixelOffset = offset;
 
 
-			float tempy;
-			Vector2 tempOffset2;
-			tempOffset2 = guiText.pixelOffset;
-			tempy = yLandscape;
-			tempOffset2.y = tempy;
-			guiText.pixelOffset = tempOffset2;
+			offset = guiText.pixelOffset;
+			offset.y = yLandscape;
+			guiText.pixelOffset = offset;
 		}
 		else
 		{
-			float tempx;
-			Vector2 tempOffset;
-			tempOffset = guiText.pixelOffset;
-			tempx = xPortrait;
-			tempOffset.x = tempx;
-			guiText.pixelOffset = tempOffset;
+			Vector2 offset = guiText.pixelOffset;
+			offset.x = xPortrait;
+			guiText.pixelOffset = offset;
 
 
-			float tempy;
-			Vector2 tempOffset2;
-			tempOffset2 = guiText.pixelOffset;
-			tempy = yPortrait;
-			tempOffset2.y = tempy;
-			guiText.pixelOffset = tempOffset2;
+			offset = guiText.pixelOffset;
+			offset.y = yPortrait;
+			guiText.pixelOffset = offset;
 		}
 	}
 	
