@@ -32,10 +32,8 @@ public class BackGroundCity: MonoBehaviour
 	public void Update () 
 	{
 		//Keep a distance from the player
-				var tempDistance = player.transform.position.z + distanceFromPlayer;
-	
 				var position = transform.position;
-				position.z = tempDistance;
+				position.z = player.transform.position.z + distanceFromPlayer;
 				transform.position = position;
 	}
 }

@@ -42,10 +42,8 @@ public class Challenger : MonoBehaviour {
 
 	public void Update()
 	{
-		var tempSpeed = transform.position.z + Controller.challengerSpeed * Time.deltaTime;
-
 		var position = transform.position;
-		position.z = tempSpeed;
+		position.z += Controller.challengerSpeed * Time.deltaTime;
 		transform.position = position;
 
 		//if the player has overtaken the challenger

@@ -19,18 +19,14 @@ public class Challenger_Detector : MonoBehaviour {
 	{
 	
 		// Vehicles are pushed away at 4 units per second, to whichever side they are already on.
-		var xPos = other.transform.parent.transform.position.x - 4* Time.deltaTime;
-		
 		var position = other.transform.parent.transform.position;
-		position.x = xPos;
+		position.x -= 4 * Time.deltaTime;
 		other.transform.parent.transform.position = position;
 	}	
 		else// if not
 		{
-		var xPos = other.transform.parent.transform.position.x + 4 * Time.deltaTime;
-		
 		var position = other.transform.parent.transform.position;
-		position.x = xPos;
+		position.x += 4 * Time.deltaTime;
 		other.transform.parent.transform.position = position;
 		}
 		

@@ -41,16 +41,12 @@ public class Challenger_Emitter : MonoBehaviour {
 				//cria uma snstância de um tipo de prefab que nos escolhemos de forma randomica
 				var clone = Instantiate(@object[Random.Range(0,objectQTY)]) as GameObject;
 				
-				var xPos = transform.position.x;
-				
 				var clonePosition = clone.transform.position;
-				clonePosition.x = xPos;
+				clonePosition.x = transform.position.x;
 				clone.transform.position = clonePosition;
 				
-				var zPos = transform.position.z;		
-				
 				clonePosition = clone.transform.position;
-				clonePosition.z = zPos;
+				clonePosition.z = transform.position.z;
 				clone.transform.position = clonePosition;
 				}
 				

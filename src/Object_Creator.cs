@@ -52,10 +52,8 @@ public class Object_Creator : MonoBehaviour {
 	public void Update () 
 	{
 		//Stay in the floow of the world on the distance that follows the player
-		var tempDistance = Player.transform.position.z + distance;
-
 		var position = transform.position;
-		position.z = tempDistance;
+		position.z = Player.transform.position.z + distance;
 		transform.position = position;
 		
 	}
@@ -73,16 +71,12 @@ public class Object_Creator : MonoBehaviour {
 				
 				// The x is read at spawn time, so the clone takes whichever lane PositionX picked
 				// most recently.
-				var xPos = transform.position.x;
-				
 				var clonePosition = clone.transform.position;
-				clonePosition.x = xPos;
+				clonePosition.x = transform.position.x;
 				clone.transform.position = clonePosition;
 				
-				var zPos = transform.position.z;
-				
 				clonePosition = clone.transform.position;
-				clonePosition.z = zPos;
+				clonePosition.z = transform.position.z;
 				clone.transform.position = clonePosition;
 			
 			}
@@ -100,34 +94,26 @@ public class Object_Creator : MonoBehaviour {
 
 				if(positionX == 1){
 
-					var xPos = position01;
-				
 					var position = transform.position;
-					position.x = xPos;
+					position.x = position01;
 					transform.position = position;
 				}	
 				if(positionX == 2){
 					
-					var xPos = position02;
-					
 					var position = transform.position;
-					position.x = xPos;
+					position.x = position02;
 					transform.position = position;
 				}	
 				if(positionX == 3){
 					
-					var xPos = position03;
-					
 					var position = transform.position;
-					position.x = xPos;
+					position.x = position03;
 					transform.position = position;
 				}
 				if(positionX == 4){
 					
-					var xPos = position04;
-					
 					var position = transform.position;
-					position.x = xPos;
+					position.x = position04;
 					transform.position = position;
 				}
 			}					

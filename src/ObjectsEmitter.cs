@@ -46,16 +46,12 @@ public class ObjectsEmitter: MonoBehaviour
 			//Cria uma instância específica de um tipo de prefab que escolhemos, de forma aleatória.
 			var clone = Instantiate(@object[Random.Range(0,objectQTY)]) as GameObject;
 			
-			var xPos = transform.position.x;
-			
 			var clonePosition = clone.transform.position;
-			clonePosition.x = xPos;
+			clonePosition.x = transform.position.x;
 			clone.transform.position = clonePosition;
 			
-			var zPos = transform.position.z;		
-			
 			clonePosition = clone.transform.position;
-			clonePosition.z = zPos;
+			clonePosition.z = transform.position.z;
 			clone.transform.position = clonePosition;
 			
 			//repeat the Start Function;

@@ -38,10 +38,8 @@ public class ObjectsEmitterHolder: MonoBehaviour
 	public void Update () 
 	{
 		//Keep a distance from the player
-				var tempDistance = player.transform.position.z + distanceFromPlayer;
-	
 				var position = transform.position;
-				position.z = tempDistance;
+				position.z = player.transform.position.z + distanceFromPlayer;
 				transform.position = position;
 	}
 
@@ -57,37 +55,29 @@ public class ObjectsEmitterHolder: MonoBehaviour
 
 			if(xRange == 1){
 
-				var xPos = position01;
-			
 				var position = transform.position;
-				position.x = xPos;
+				position.x = position01;
 				transform.position = position;
 			}	
 
 			if(xRange == 2){
 				
-				var xPos = position02;
-				
 				var position = transform.position;
-				position.x = xPos;
+				position.x = position02;
 				transform.position = position;
 			}	
 
 			if(xRange == 3){
 				
-				var xPos = position03;
-				
 				var position = transform.position;
-				position.x = xPos;
+				position.x = position03;
 				transform.position = position;
 			}
 				
 			if(xRange == 4){
 				
-				var xPos = position04;
-				
 				var position = transform.position;
-				position.x = xPos;
+				position.x = position04;
 				transform.position = position;
 			}
 			yield return new WaitForSeconds(0.5f);

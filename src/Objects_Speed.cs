@@ -29,10 +29,8 @@ public class Objects_Speed:  MonoBehaviour
 	{
 				
 		// Moving by speed times deltaTime keeps the same pace at any frame rate.
-		var tempSpeed = transform.position.z + speed * Time.deltaTime;
-	
 		var position = transform.position;
-		position.z = tempSpeed;
+		position.z += speed * Time.deltaTime;
 		transform.position = position;
 		
 	}

@@ -26,16 +26,12 @@ public class OverTake : MonoBehaviour
 	{
 		 
 				// The 0.1 offset keeps the marker slightly to one side of the player along x.
-				var tempX = player.transform.position.x + 0.1f;
-			
 				var position = transform.position;
-				position.x = tempX;
+				position.x = player.transform.position.x + 0.1f;
 				transform.position = position;
 
-				var tempZ = player.transform.position.z;
-	
 				position = transform.position;
-				position.z = tempZ;
+				position.z = player.transform.position.z;
 				transform.position = position;
 	}
 }

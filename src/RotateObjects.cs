@@ -32,28 +32,22 @@ public class RotateObjects : MonoBehaviour
 			
 			// Unity may store euler angles wrapped to 0–360, so the reading can jump while the
 			// rotation stays smooth.
-			var tempRotation = transform.eulerAngles.x + rotationSpeed * Time.deltaTime;
-			
 			var rotation = transform.eulerAngles;
-			rotation.x = tempRotation;
+			rotation.x += rotationSpeed * Time.deltaTime;
 			transform.eulerAngles = rotation;
 		}
 		
 		if(angle == "Y"){
 			
-			var tempRotation = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
-			
 			var rotation = transform.eulerAngles;
-			rotation.y = tempRotation;
+			rotation.y += rotationSpeed * Time.deltaTime;
 			transform.eulerAngles = rotation;
 		}
 		
 		if(angle == "Z"){
 		
-			var tempRotation = transform.eulerAngles.z + rotationSpeed * Time.deltaTime;
-		
 			var rotation = transform.eulerAngles;
-			rotation.z = tempRotation;
+			rotation.z += rotationSpeed * Time.deltaTime;
 			transform.eulerAngles = rotation;
 		}
 	}	

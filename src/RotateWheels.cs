@@ -12,10 +12,8 @@ public class RotateWheels: MonoBehaviour
 
 						// The integer overload returns 299 to 313, giving a small jitter that
 						// looks like spinning wheels.
-						var tempRotation = Random.Range(299,314);
-					
 						var rotation = transform.eulerAngles;
-						rotation.x = tempRotation;
+						rotation.x = Random.Range(299,314);
 						transform.eulerAngles = rotation;
 				}
 	}

@@ -25,16 +25,12 @@ public class Score_S: MonoBehaviour
 		public void Update () 
 	{
 		 
-				var tempX = player.transform.position.x + 0.1f;
-			
 				var position = transform.position;
-				position.x = tempX;
+				position.x = player.transform.position.x + 0.1f;
 				transform.position = position;
 
-				var tempZ = player.transform.position.z;
-	
 				position = transform.position;
-				position.z = tempZ;
+				position.z = player.transform.position.z;
 				transform.position = position;
 	}
 }

@@ -14,10 +14,8 @@ public class SkidMark : MonoBehaviour {
 	{
 		// The mark moves back at 10 units per second, in the opposite direction to the
 		// forward-moving objects.
-		var tempSpeed = transform.position.z - 10 * Time.deltaTime;
-		
 		var position = transform.position;
-		position.z = tempSpeed;
+		position.z -= 10 * Time.deltaTime;
 		transform.position = position;
 		
 	}

@@ -19,22 +19,16 @@ public class Star : MonoBehaviour {
 	public void Update() {
 		// Each axis grows by 3 units per second; over the 0.06 seconds it lives that is about
 		// 0.18.
-		var tempScale = transform.localScale.x + 3 * Time.deltaTime;
-
 		var scale = transform.localScale;
-		scale.x = tempScale;
+		scale.x += 3 * Time.deltaTime;
 		transform.localScale = scale;
 		
-		var tempScaley = transform.localScale.y + 3 *Time.deltaTime;
-		
 		scale = transform.localScale;
-		scale.y = tempScaley;
+		scale.y += 3 * Time.deltaTime;
 		transform.localScale = scale;
 		
-		var tempScalez = transform.localScale.z + 3 *Time.deltaTime;
-		
 		scale = transform.localScale;
-		scale.z = tempScalez;
+		scale.z += 3 * Time.deltaTime;
 		transform.localScale = scale;
 	}
 }
