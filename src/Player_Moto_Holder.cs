@@ -7,12 +7,12 @@ public class Player_Moto_Holder : MonoBehaviour
 	public float counter;
 	private float h;
 	private float v;
-	private float horozontalSpeed;
+	private float horizontalSpeed;
 	private float verticalSpeed;
 	
 	public Player_Moto_Holder() : base()
 	{
-		this.horozontalSpeed = 2f;
+		this.horizontalSpeed = 2f;
 		this.verticalSpeed = 2f;
 	}
 	
@@ -32,8 +32,8 @@ public class Player_Moto_Holder : MonoBehaviour
 				{
 					// A horizontal swipe of 5 pixels turns the bike by 10 degrees in the opposite
 					// direction.
-					this.h = this.horozontalSpeed * touch.deltaPosition.x;
-					this.transform.Rotate(0f, 0f - this.h, 0f, Space.World);
+					this.h = this.horizontalSpeed * touch.deltaPosition.x;
+					this.transform.Rotate(0f, -this.h, 0f, Space.World);
 					if (!this.audio.isPlaying)
 					{
 						this.audio.Play();

@@ -20,51 +20,51 @@ public class Selection_Button_Play_BKP : MonoBehaviour
 	{
 		if (Controller.Player == 1 && Controller.Player01 == 1)
 		{
-			Vector3 cp = this.transform.position;
-			cp.x = 0.5f;
-			this.transform.position = cp;
+			Vector3 position = this.transform.position;
+			position.x = 0.5f;
+			this.transform.position = position;
 		}
 		if (Controller.Player == 1 && Controller.Player01 == 0)
 		{
-			Vector3 cp2 = this.transform.position;
-			cp2.x = 4f;
-			this.transform.position = cp2;
+			Vector3 position = this.transform.position;
+			position.x = 4f;
+			this.transform.position = position;
 		}
 		if (Controller.Player == 2 && Controller.Player02 == 1)
 		{
-			Vector3 cp3 = this.transform.position;
-			cp3.x = 0.5f;
-			this.transform.position = cp3;
+			Vector3 position = this.transform.position;
+			position.x = 0.5f;
+			this.transform.position = position;
 		}
 		if (Controller.Player == 2 && Controller.Player02 == 0)
 		{
-			Vector3 cp4 = this.transform.position;
-			cp4.x = 4f;
-			this.transform.position = cp4;
+			Vector3 position = this.transform.position;
+			position.x = 4f;
+			this.transform.position = position;
 		}
 		if (Controller.Player == 3 && Controller.Player03 == 1)
 		{
-			Vector3 cp5 = this.transform.position;
-			cp5.x = 0.5f;
-			this.transform.position = cp5;
+			Vector3 position = this.transform.position;
+			position.x = 0.5f;
+			this.transform.position = position;
 		}
 		if (Controller.Player == 3 && Controller.Player03 == 0)
 		{
-			Vector3 cp6 = this.transform.position;
-			cp6.x = 4f;
-			this.transform.position = cp6;
+			Vector3 position = this.transform.position;
+			position.x = 4f;
+			this.transform.position = position;
 		}
 		if (Controller.Player == 4 && Controller.Player04 == 1)
 		{
-			Vector3 cp7 = this.transform.position;
-			cp7.x = 0.5f;
-			this.transform.position = cp7;
+			Vector3 position = this.transform.position;
+			position.x = 0.5f;
+			this.transform.position = position;
 		}
 		if (Controller.Player == 4 && Controller.Player04 == 0)
 		{
-			Vector3 cp8 = this.transform.position;
-			cp8.x = 4f;
-			this.transform.position = cp8;
+			Vector3 position = this.transform.position;
+			position.x = 4f;
+			this.transform.position = position;
 		}
 		// The touch path loads the level without checking the unlock flag, so a visible or
 		// off-screen button works alike.
