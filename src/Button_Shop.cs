@@ -24,7 +24,5 @@ public class Button_Shop : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Button_Shop'
-	// Variables
 	public GameObject shop; // null
 }

@@ -36,7 +36,5 @@ public class GameMode_Button_Select : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'GameMode_Button_Select'
-	// Variables
 	public int gameMode; // 1
 }

@@ -53,8 +53,6 @@ public class Location_Button_Next_GUI : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Location_Button_Next_GUI'
-	// Variables
 	public float native_width; // 1920
 	public float native_height; // 1080
 	public float xPositionPortrait; // 1

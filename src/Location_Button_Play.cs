@@ -23,7 +23,5 @@ public class Location_Button_Play : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Location_Button_Play'
-	// Variables
 	public GameObject loading; // null
 }

@@ -68,7 +68,5 @@ public class Location_Button_Select : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Location_Button_Select'
-	// Variables
 	public int level; // 1
 }

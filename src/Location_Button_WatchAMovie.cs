@@ -19,7 +19,5 @@ public class Location_Button_WatchAMovie : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Location_Button_WatchAMovie'
-	// Variables
 	public GameObject unity_Ads; // null
 }

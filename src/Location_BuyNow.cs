@@ -152,8 +152,6 @@ public class Location_BuyNow : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Location_BuyNow'
-	// Variables
 	public GameObject rewardedVideo; // null
 	public float native_width; // 1920
 	public float native_height; // 1080

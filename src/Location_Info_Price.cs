@@ -78,8 +78,6 @@ public class Location_Info_Price : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Location_Info_Price'
-	// Variables
 	public float native_width; // 1920
 	public float native_height; // 1080
 	public float xPositionPortrait; // 1

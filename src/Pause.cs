@@ -49,7 +49,5 @@ public class Pause : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Pause'
-	// Variables
 	public GameObject pause; // null
 }

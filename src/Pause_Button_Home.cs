@@ -28,7 +28,5 @@ public class Pause_Button_Home : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Pause_Button_Home'
-	// Variables
 	public GameObject loading_home; // null
 }

@@ -19,7 +19,5 @@ public class Question_Button_Yes : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Question_Button_Yes'
-	// Variables
 	public GameObject unity_Ads; // null
 }

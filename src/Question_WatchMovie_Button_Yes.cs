@@ -23,8 +23,6 @@ public class Question_WatchMovie_Button_Yes : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'Question_WatchMovie_Button_Yes'
-	// Variables
 	public GameObject unityAds; // null
 	public GameObject reward; // null
 }

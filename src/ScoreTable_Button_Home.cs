@@ -29,7 +29,5 @@ public class ScoreTable_Button_Home : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'ScoreTable_Button_Home'
-	// Variables
 	public GameObject Loading; // null
 }

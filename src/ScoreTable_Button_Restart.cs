@@ -20,7 +20,5 @@ public class ScoreTable_Button_Restart : MonoBehaviour
 	{
 	}
 	
-	// For object of class 'ScoreTable_Button_Restart'
-	// Variables
 	public GameObject loading; // null
 }
